@@ -1,0 +1,23 @@
+using System.Drawing;
+
+namespace Logical_Model
+{
+    class Player : Drawable
+    {
+        public Player()
+        {
+            
+        }
+        ~Player()
+        { }
+
+        /// <summary>
+        /// Draws a 10 by 10 circle at the position and ignores bmp.
+        /// </summary>
+        public override void Draw(System.Drawing.Graphics gr)
+        {
+            (gr).DrawEllipse(Pens.BlueViolet, new Rectangle(
+                (int)x_pos, (int)y_pos, 10, 10));            
+        }
+    }
+}
