@@ -13,7 +13,11 @@ namespace Logical_Model
         {}
         //================================
         public void ExecComMain(Robo r)
-        {pool[total_cnt++] = r.Clone(); }
+        {
+            // Like the pools' GetNew, a clone past the array's capacity is dropped.
+            if (total_cnt < pool.Length)
+            {pool[total_cnt++] = r.Clone(); }
+        }
 
         
     }
