@@ -2,7 +2,6 @@ using System.Drawing;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
-using Ixvoria;
 using Logical_Model;
 using Xunit;
 
