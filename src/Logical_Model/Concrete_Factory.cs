@@ -74,9 +74,22 @@ namespace Logical_Model
         //метод Reliese() - освобождает объект, добавляя его индекс в список free
         public virtual void Reliese( int rel)
         {
-            // Indices added here block all creation in both GetNew overrides, because those only
-            // create when free is empty.
             free.Add(rel);
+        }
+
+        // Puts a new object at a released index if there is one, else after the last object;
+        // when the array is full, the object is dropped without notice.
+        protected void Store(Drawable d)
+        {
+            if (free.Count != 0)
+            {
+                pool[free[0]] = d;
+                free.RemoveAt(0);
+            }
+            else if (total_cnt < pool.Length)
+            {
+                pool[total_cnt++] = d;
+            }
         }
 
 
@@ -114,50 +127,32 @@ namespace Logical_Model
         public override void GetNew(int type, int x, int y, Bitmap b, object obj)
         {           
           
-            // When the array is full, the request is dropped without notice.
-            if (ObjectPool.free.Count == 0)
+            // The type value picks the robot: 0 for a bug, 1 for a cockroach, 2 for Piro, 3
+            // for Stick; any other value creates nothing.
+            switch (type)
             {
-
-                // The type value picks the robot: 0 for a bug, 1 for a cockroach, 2 for Piro, 3
-                // for Stick; any other value creates nothing.
-                switch (type)
-                {
-                    case 0:
-                        {
-                            
-                            if (ObjectPool.total_cnt < pool.Length)
-                            {
-                                
-                                pool[ObjectPool.total_cnt++] = new RoboBug((Bitmap)b, x, y);
-                                }
-                            break;
-                        }
-                    case 1:
-                           if (ObjectPool.total_cnt < pool.Length)
-                                {
-                                   pool[ObjectPool.total_cnt++] = new RoboCockroach((Bitmap)b, x, y);                                
-                                }
-                            break;
-
-                    case 2:
-                                
-                        if (ObjectPool.total_cnt < pool.Length)
-                        {
-                            pool[ObjectPool.total_cnt++] = new RoboPiro((Bitmap)b, x, y);
-                        }
+                case 0:
+                    {
+                        
+                        Store(new RoboBug((Bitmap)b, x, y));
+                        break;
+                    }
+                case 1:
+                        Store(new RoboCockroach((Bitmap)b, x, y));
                         break;
 
-                    case 3:
+                case 2:
+                            
+                    Store(new RoboPiro((Bitmap)b, x, y));
+                    break;
+
+                case 3:
+                    {
                         {
-                            {
-                                if (ObjectPool.total_cnt < pool.Length)
-                                {
-                                    pool[ObjectPool.total_cnt++] = new RoboStick((Bitmap)b, x, y);
-                                }
-                                break;
-                            }
+                            Store(new RoboStick((Bitmap)b, x, y));
+                            break;
                         }
-                }
+                    }
             }
         }       
     }
@@ -183,17 +178,11 @@ namespace Logical_Model
             // obj must be a Fabric_Base; anything else leaves d null and FactoryMethod then
             // throws.
             Fabric_Base d = obj as Fabric_Base;
-            if (ObjectPool.free.Count == 0)
-            {
                 
-                // The robot is built before the capacity check, so when the pool is full it is
-                // simply discarded.
-                Robo r = d.FactoryMethod(b);
-                if (ObjectPool.total_cnt < pool.Length)
-                {
-                    pool[ObjectPool.total_cnt++] = r;
-                }
-            }
+            // The robot is built before the capacity check, so when the pool is full it is
+            // simply discarded.
+            Robo r = d.FactoryMethod(b);
+            Store(r);
         }
         
     }

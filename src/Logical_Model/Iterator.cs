@@ -73,8 +73,7 @@ namespace Logical_Model
             object ret = null;           
              while (ret== null)
             {
-                // Stops at Length-1, so the last array slot is never visited.
-                if( _current < (pool.Length - 1))
+                if( _current < pool.Length)
                 {
                     // Robots with alive 0 are skipped; non-robots and null slots are returned as
                     // they are, so callers must check for null.
@@ -113,8 +112,7 @@ namespace Logical_Model
         //Проверка, конец ли:
         public override bool IsDone()
         {
-            // The end is one slot before Length, matching the limit in Next.
-            return (_current >= (pool.Length-1));
+            return (_current >= pool.Length);
         }
     }
 }

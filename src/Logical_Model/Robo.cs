@@ -123,7 +123,7 @@ namespace Logical_Model
                 {
                     // Each step is a multiple of -1, 0 or 1 times 0 to 9, so a particle can stay
                     // still.
-                    partikles[i] = new Partikle(2, (int)x_pos + r.Next(bmp.Width), (int)y_pos + r.Next(bmp.Height), 2, 2, r.Next(10) * (r.Next(3) - 1), r.Next(10) * (r.Next(3) - 1));
+                    partikles[i] = new Partikle(2, (int)x_pos + r.Next(bmp == null ? 10 : bmp.Width), (int)y_pos + r.Next(bmp == null ? 10 : bmp.Height), 2, 2, r.Next(10) * (r.Next(3) - 1), r.Next(10) * (r.Next(3) - 1));
                 }
                 for (int j = 0; j < 3; j++)
                 {

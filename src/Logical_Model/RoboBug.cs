@@ -78,7 +78,10 @@ namespace Logical_Model
                 (gr).DrawEllipse(Pens.White, (int)(x_pos),
                     (int)(y_pos), 10, 10);
             }
-            (gr).DrawImage(bmp,x_pos,y_pos, bmp.Width, bmp.Height);
+            else
+            {
+                (gr).DrawImage(bmp,x_pos,y_pos, bmp.Width, bmp.Height);
+            }
             gr.DrawString(life + "", new Font("Courier", 7), Brushes.GreenYellow, x_pos , y_pos - 10);
             Move();
             // Reproduces only when a command is set; the timer resets after each Execute.

@@ -65,7 +65,10 @@ namespace Logical_Model
                 (gr).DrawEllipse(Pens.White, (int)(x_pos),
                     (int)(y_pos), 10, 10);
             }
-            (gr).DrawImage(bmp,x_pos,y_pos, bmp.Width, bmp.Height);
+            else
+            {
+                (gr).DrawImage(bmp,x_pos,y_pos, bmp.Width, bmp.Height);
+            }
             gr.DrawString(life + "", new Font("Courier", 7), Brushes.GreenYellow, x_pos , y_pos - 10);
             // Moves after drawing, so the new position shows on the next frame.
             Move();

@@ -173,16 +173,30 @@ namespace Ixvoria.Tests
         }
 
         [Fact]
-        public void PoolsDropRequestsOnceTheArrayIsFull()
+        public void PoolsDropRequestsOnceTheArrayIsFullAndRefillReleasedSlots()
         {
             TestForm form = new TestForm();
             GameState_Play play = StartPlay(form);
             while (ObjectPool.total_cnt < play.dr.Length) play.dr[3].Exec();
 
             play.dr[3].Exec();
-            new ObjectPoolFabric(play.dr).GetNew(0, 0, 0, null, play.dr[0]);
-            new ObjectPoolSingle(play.dr).GetNew(0, 0, 0, null, null);
+            ObjectPoolFabric fabric = new ObjectPoolFabric(play.dr);
+            ObjectPoolSingle single = new ObjectPoolSingle(play.dr);
+            fabric.GetNew(0, 0, 0, null, play.dr[0]);
+            single.GetNew(0, 0, 0, null, null);
             Assert.Equal(play.dr.Length, ObjectPool.total_cnt);
+            form.PaintOnce();
+
+            // Released slots take the next robots, here without a bitmap: drawn as circles, then exploded.
+            fabric.Reliese(10);
+            single.Reliese(11);
+            fabric.GetNew(0, 0, 0, null, play.dr[0]);
+            single.GetNew(0, 0, 0, null, null);
+            Assert.IsType<RoboCockroach>(play.dr[10]);
+            Assert.IsType<RoboBug>(play.dr[11]);
+            Assert.Null(play.dr[11].bmp);
+            form.PaintOnce();
+            ((Robo)play.dr[10]).life = 0;
             form.PaintOnce();
         }
 
@@ -196,6 +210,9 @@ namespace Ixvoria.Tests
             Assert.Same(live, it.Next());
             Assert.Null(it.Next());
             Assert.True(it.IsDone());
+
+            it = new ObjectsIterator(new Drawable[] { dead, live });
+            Assert.Same(live, it.Next());
         }
     }
 }
