@@ -46,7 +46,8 @@ namespace Logical_Model
             {
                 (gr).DrawRectangle(Pens.Azure, x_pos, y_pos, bmp.Width, bmp.Height);                                
             }
-            gr.DrawString(this.ToString() + " " + x_pos + " " + y_pos, new Font("Colibri", 9), Brushes.Coral, x_pos, y_pos);
+            using (Font fnt = new Font("Colibri", 9))
+                gr.DrawString(this.ToString() + " " + x_pos + " " + y_pos, fnt, Brushes.Coral, x_pos, y_pos);
 
         }
     }

@@ -27,8 +27,8 @@ namespace Logical_Model
             p[0] = Pens.Orange;
             p[1] = Pens.Wheat;
             p[2] = Pens.RosyBrown;
-            // A new Pen is created from a random one of the three colours.
-            p_draw = new Pen(p[r.Next(3)].Brush);
+            // One of the three stock pens is picked at random.
+            p_draw = p[r.Next(3)];
 
         }
         public Partikle()

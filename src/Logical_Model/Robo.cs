@@ -106,7 +106,8 @@ namespace Logical_Model
             {
                 gr.DrawImage( bmp, (int)(x_pos),(int)(y_pos), bmp.Width, bmp.Height);
             }
-            gr.DrawString(dx + " " + dy, new Font("Courier", 10), Brushes.GreenYellow, x_pos, y_pos);
+            using (Font fnt = new Font("Courier", 10))
+                gr.DrawString(dx + " " + dy, fnt, Brushes.GreenYellow, x_pos, y_pos);
          
         }
 

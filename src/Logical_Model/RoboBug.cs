@@ -82,7 +82,8 @@ namespace Logical_Model
             {
                 (gr).DrawImage(bmp,x_pos,y_pos, bmp.Width, bmp.Height);
             }
-            gr.DrawString(life + "", new Font("Courier", 7), Brushes.GreenYellow, x_pos , y_pos - 10);
+            using (Font fnt = new Font("Courier", 7))
+                gr.DrawString(life + "", fnt, Brushes.GreenYellow, x_pos , y_pos - 10);
             Move();
             // Reproduces only when a command is set; the timer resets after each Execute.
             if ((reproduce_interv < ((DateTime.Now).Ticks - reproduce_time)))

@@ -69,7 +69,8 @@ namespace Logical_Model
             {
                 (gr).DrawImage(bmp,x_pos,y_pos, bmp.Width, bmp.Height);
             }
-            gr.DrawString(life + "", new Font("Courier", 7), Brushes.GreenYellow, x_pos , y_pos - 10);
+            using (Font fnt = new Font("Courier", 7))
+                gr.DrawString(life + "", fnt, Brushes.GreenYellow, x_pos , y_pos - 10);
             // Moves after drawing, so the new position shows on the next frame.
             Move();
 

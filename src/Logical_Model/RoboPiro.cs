@@ -45,7 +45,8 @@ namespace Logical_Model
             }
             if (bmp == null) { gr.DrawEllipse(Pens.White, x_pos, y_pos, 10, 10); }
             else { gr.DrawImage(bmp, x_pos, y_pos, bmp.Width, bmp.Height); }
-            gr.DrawString("" + life, new Font("Courier", 7), Brushes.GreenYellow, new PointF(x_pos, y_pos - 10));
+            using (Font fnt = new Font("Courier", 7))
+                gr.DrawString("" + life, fnt, Brushes.GreenYellow, new PointF(x_pos, y_pos - 10));
             
             // Movement happens inside Draw, so the robot takes one step per paint, roughly every
             // 10 ms timer tick.
