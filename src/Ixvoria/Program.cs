@@ -10,10 +10,8 @@ namespace Ixvoria
         [STAThread]
         static void Main(string[] args)
         {
-            Form1 form;
-            form = new Form1();
             // Blocks until the form closes, and the game runs inside the form's message loop.
-            Application.Run(form);
+            Application.Run(new Form1());
         }
 
 

@@ -134,22 +134,22 @@ namespace Logical_Model
                 case 0:
                     {
                         
-                        Store(new RoboBug((Bitmap)b, x, y));
+                        Store(new RoboBug(b, x, y));
                         break;
                     }
                 case 1:
-                        Store(new RoboCockroach((Bitmap)b, x, y));
+                        Store(new RoboCockroach(b, x, y));
                         break;
 
                 case 2:
                             
-                    Store(new RoboPiro((Bitmap)b, x, y));
+                    Store(new RoboPiro(b, x, y));
                     break;
 
                 case 3:
                     {
                         {
-                            Store(new RoboStick((Bitmap)b, x, y));
+                            Store(new RoboStick(b, x, y));
                             break;
                         }
                     }
@@ -181,8 +181,7 @@ namespace Logical_Model
                 
             // The robot is built before the capacity check, so when the pool is full it is
             // simply discarded.
-            Robo r = d.FactoryMethod(b);
-            Store(r);
+            Store(d.FactoryMethod(b));
         }
         
     }

@@ -186,7 +186,7 @@ namespace Logical_Model
             // last second.
             if (((DateTime.Now).Ticks - td) > 10000000)
             {
-                fps = (double)tmp;
+                fps = tmp;
                 tmp = 0;
                 td = (DateTime.Now.Ticks);
             }

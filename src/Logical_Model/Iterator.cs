@@ -64,8 +64,7 @@ namespace Logical_Model
 
         public void ToBegining()
         {
-            // new int() is 0, so iteration starts again from slot 0.
-            _current = new int();
+            _current = 0;
         }
         //Следующий элемент:
         public override object Next()

@@ -17,7 +17,7 @@ namespace Logical_Model
         public override void Draw(System.Drawing.Graphics gr)
         {
             (gr).DrawEllipse(Pens.BlueViolet, new Rectangle(
-                (int)x_pos, (int)y_pos, 10, 10));            
+                x_pos, y_pos, 10, 10));            
         }
     }
 }

@@ -99,12 +99,12 @@ namespace Logical_Model
             y_pos += dy;    
             if (bmp == null)
             {
-                (gr).DrawEllipse(Pens.White, (int)(x_pos),
-                    (int)(y_pos), 10, 10);
+                (gr).DrawEllipse(Pens.White, x_pos,
+                    y_pos, 10, 10);
             }
             if (bmp != null)
             {
-                gr.DrawImage( bmp, (int)(x_pos),(int)(y_pos), bmp.Width, bmp.Height);
+                gr.DrawImage( bmp, x_pos,y_pos, bmp.Width, bmp.Height);
             }
             using (Font fnt = new Font("Courier", 10))
                 gr.DrawString(dx + " " + dy, fnt, Brushes.GreenYellow, x_pos, y_pos);
@@ -124,11 +124,11 @@ namespace Logical_Model
                 {
                     // Each step is a multiple of -1, 0 or 1 times 0 to 9, so a particle can stay
                     // still.
-                    partikles[i] = new Partikle(2, (int)x_pos + r.Next(bmp == null ? 10 : bmp.Width), (int)y_pos + r.Next(bmp == null ? 10 : bmp.Height), 2, 2, r.Next(10) * (r.Next(3) - 1), r.Next(10) * (r.Next(3) - 1));
+                    partikles[i] = new Partikle(2, x_pos + r.Next(bmp == null ? 10 : bmp.Width), y_pos + r.Next(bmp == null ? 10 : bmp.Height), 2, 2, r.Next(10) * (r.Next(3) - 1), r.Next(10) * (r.Next(3) - 1));
                 }
                 for (int j = 0; j < 3; j++)
                 {
-                    partikles_circle[j] = new CircleParticle(2, (int)x_pos , (int)y_pos , 10, 10, r.Next(10) +1 , r.Next(10) + 1 );
+                    partikles_circle[j] = new CircleParticle(2, x_pos , y_pos , 10, 10, r.Next(10) +1 , r.Next(10) + 1 );
                 }
 
                 explo_started = true;

@@ -53,7 +53,7 @@ namespace Logical_Model
         /// </summary>
         public override Robo Clone()
         {
-            Robo r = new RoboBug((Bitmap)bmp);
+            Robo r = new RoboBug(bmp);
             r.x_pos = x_pos;
             r.y_pos = y_pos;
             return r;
@@ -75,8 +75,8 @@ namespace Logical_Model
             
             if (bmp == null)
             {
-                (gr).DrawEllipse(Pens.White, (int)(x_pos),
-                    (int)(y_pos), 10, 10);
+                (gr).DrawEllipse(Pens.White, x_pos,
+                    y_pos, 10, 10);
             }
             else
             {

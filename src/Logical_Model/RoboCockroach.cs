@@ -62,8 +62,8 @@ namespace Logical_Model
             
             if (bmp == null)
             {
-                (gr).DrawEllipse(Pens.White, (int)(x_pos),
-                    (int)(y_pos), 10, 10);
+                (gr).DrawEllipse(Pens.White, x_pos,
+                    y_pos, 10, 10);
             }
             else
             {
