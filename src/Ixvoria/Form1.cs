@@ -71,7 +71,7 @@ namespace Ixvoria
         //
         private void Form1_KeyDown(object sender, KeyEventArgs e)
         {
-            // KeyValue is passed as an int key code; states compare it with 27 for Esc.
+            // KeyValue is passed as an int key code; states compare it with Keys.Escape.
             state.KeyDown(e.KeyValue);
         }
         //

@@ -165,8 +165,8 @@ namespace Logical_Model
         public override void KeyDown(int k)
         {
             base.KeyDown(k);
-            // 27 is the Escape key code; the form reads changestate to switch state.
-            if (k == 27)
+            // The form reads changestate to switch state.
+            if (k == (int)Keys.Escape)
             {
                 form.changestate = 2;
             }
@@ -182,9 +182,8 @@ namespace Logical_Model
                 tmp = 0;
 
             }
-            // 10,000,000 ticks is one second, so fps becomes the number of frames drawn in the
-            // last second.
-            if (((DateTime.Now).Ticks - td) > 10000000)
+            // fps becomes the number of frames drawn in the last second.
+            if (((DateTime.Now).Ticks - td) > TimeSpan.TicksPerSecond)
             {
                 fps = tmp;
                 tmp = 0;
@@ -211,7 +210,7 @@ namespace Logical_Model
             
             // The interval in seconds is 5/(score/300+1)+1 in integer math: 6 s at score 0, 3 s at
             // score 300, and 1 s once score reaches 1800.
-            if (((DateTime.Now).Ticks - cr1.seconds_elips) > (((5 / (score / 300 + 1) + 1))) * 10000000)
+            if (((DateTime.Now).Ticks - cr1.seconds_elips) > (((5 / (score / 300 + 1) + 1))) * TimeSpan.TicksPerSecond)
             {
 
                 ob_pl_f.GetNew(0, 0, 0, bmp_robo1, cr1);
@@ -219,7 +218,7 @@ namespace Logical_Model
             }
 
             //cr2:            
-            if (((DateTime.Now).Ticks - cr2.seconds_elips) > (((9 / (score / 500 + 1) + 1))) * 10000000)
+            if (((DateTime.Now).Ticks - cr2.seconds_elips) > (((9 / (score / 500 + 1) + 1))) * TimeSpan.TicksPerSecond)
             {
 
                 ob_pl_f.GetNew(0, 0, 0, bmp_robo2, cr2);
@@ -227,7 +226,7 @@ namespace Logical_Model
             }
 
             //cr3:            
-            if (((DateTime.Now).Ticks - cr3.seconds_elips) > (((13 / (score / 700 + 1) + 1))) * 10000000)
+            if (((DateTime.Now).Ticks - cr3.seconds_elips) > (((13 / (score / 700 + 1) + 1))) * TimeSpan.TicksPerSecond)
             {
 
                 ob_pl_f.GetNew(0, 0, 0, bmp_robo3, cr3);

@@ -90,12 +90,12 @@ namespace Logical_Model
             }
 
             // Once the current phase has run out, the next one starts. A still phase lasts 0-5 s
-            // (Next(6) * 10^7 ticks) and a jitter phase 0-1 s. A zero length flips again on the
+            // and a jitter phase 0-1 s. A zero length flips again on the
             // next frame. On the first frame dt11 is 0, so the line starts jittering at once.
             if (DateTime.Now.Ticks - dt1 > dt11) { dt1 = DateTime.Now.Ticks;
 
-                if (shake1 == true) { dt11 = rnd.Next(6) * 10000000; shake1 = false; }
-                else { dt11 = rnd.Next(2) * 10000000; shake1 = true; }
+                if (shake1 == true) { dt11 = rnd.Next(6) * TimeSpan.TicksPerSecond; shake1 = false; }
+                else { dt11 = rnd.Next(2) * TimeSpan.TicksPerSecond; shake1 = true; }
             }
             if (shake1)
             {
@@ -111,8 +111,8 @@ namespace Logical_Model
 
             if (DateTime.Now.Ticks - dt2 > dt22) { dt2 = DateTime.Now.Ticks;
 
-                if (shake2 == true) { dt22 = rnd.Next(6) * 10000000; shake2 = false; }
-                else { dt22 = rnd.Next(2) * 10000000; shake2 = true; }
+                if (shake2 == true) { dt22 = rnd.Next(6) * TimeSpan.TicksPerSecond; shake2 = false; }
+                else { dt22 = rnd.Next(2) * TimeSpan.TicksPerSecond; shake2 = true; }
             }
             if (shake2)
             {
@@ -127,8 +127,8 @@ namespace Logical_Model
 
             if (DateTime.Now.Ticks - dt3 > dt33) { dt3 = DateTime.Now.Ticks;
 
-                if (shake3 == true) { dt33 = rnd.Next(6) * 10000000; shake3 = false; }
-                else { dt33 = rnd.Next(2) * 10000000; shake3 = true; }
+                if (shake3 == true) { dt33 = rnd.Next(6) * TimeSpan.TicksPerSecond; shake3 = false; }
+                else { dt33 = rnd.Next(2) * TimeSpan.TicksPerSecond; shake3 = true; }
             }
             if (shake3)
             {
@@ -143,8 +143,8 @@ namespace Logical_Model
 
             if (DateTime.Now.Ticks - dt4 > dt44) { dt4 = DateTime.Now.Ticks;
 
-                if (shake4 == true) { dt44 = rnd.Next(6) * 10000000; shake4 = false; }
-                else { dt44 = rnd.Next(2) * 10000000; shake4 = true; }
+                if (shake4 == true) { dt44 = rnd.Next(6) * TimeSpan.TicksPerSecond; shake4 = false; }
+                else { dt44 = rnd.Next(2) * TimeSpan.TicksPerSecond; shake4 = true; }
             }
             if (shake4)
             {
@@ -159,8 +159,8 @@ namespace Logical_Model
 
             if (DateTime.Now.Ticks - dt5 > dt55) { dt5 = DateTime.Now.Ticks;
 
-                if (shake5 == true) { dt55 = rnd.Next(6) * 10000000; shake5 = false; }
-                else { dt55 = rnd.Next(2) * 10000000; shake5 = true; }
+                if (shake5 == true) { dt55 = rnd.Next(6) * TimeSpan.TicksPerSecond; shake5 = false; }
+                else { dt55 = rnd.Next(2) * TimeSpan.TicksPerSecond; shake5 = true; }
             }
             if (shake5)
             {
@@ -177,8 +177,8 @@ namespace Logical_Model
         public override void KeyDown(int k)
         {
             base.KeyDown(k);
-            // 27 is the Esc key code. Form1 applies changestate 2 (start menu) on its next paint.
-            if (k == 27) //esc
+            // Form1 applies changestate 2 (start menu) on its next paint.
+            if (k == (int)Keys.Escape)
             {
                 form.changestate = 2;
             }

@@ -26,8 +26,8 @@ namespace Logical_Model
 
         public RoboBug( Bitmap b, int x, int y)
         {
-            // 1000 * 10000 ticks is one second between reproductions.
-            reproduce_interv = 1000 * 10000;
+            // One second between reproductions.
+            reproduce_interv = TimeSpan.TicksPerSecond;
             reproduce_time = (DateTime.Now).Ticks;
 
             bmp = b;
