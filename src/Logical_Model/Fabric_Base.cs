@@ -7,7 +7,7 @@ namespace Logical_Model
     {
         public int life;    
         public Bitmap product_bmp;
-        public long seconds_elips;
+        public long spawn_time;
 
         /// <summary>
         /// Each concrete factory decides which Robo subclass it builds from the bitmap.

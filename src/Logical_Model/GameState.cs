@@ -78,7 +78,7 @@ namespace Logical_Model
         private SpecificFabric3 cr3;
 
         private Font fnt_Cour;
-        private int tmp;
+        private int frames;
         public Drawable[] dr;
         public int drawable_total;
         private long td;
@@ -177,16 +177,16 @@ namespace Logical_Model
         public override void Render(Graphics grfx)
         {
             // Counts frames and wraps above 1000, which also caps the fps display at about 1001.
-            if ((tmp++) > 1000)
+            if ((frames++) > 1000)
             {
-                tmp = 0;
+                frames = 0;
 
             }
             // fps becomes the number of frames drawn in the last second.
             if (((DateTime.Now).Ticks - td) > TimeSpan.TicksPerSecond)
             {
-                fps = tmp;
-                tmp = 0;
+                fps = frames;
+                frames = 0;
                 td = (DateTime.Now.Ticks);
             }
 
@@ -210,27 +210,27 @@ namespace Logical_Model
             
             // The interval in seconds is 5/(score/300+1)+1 in integer math: 6 s at score 0, 3 s at
             // score 300, and 1 s once score reaches 1800.
-            if (((DateTime.Now).Ticks - cr1.seconds_elips) > (((5 / (score / 300 + 1) + 1))) * TimeSpan.TicksPerSecond)
+            if (((DateTime.Now).Ticks - cr1.spawn_time) > (((5 / (score / 300 + 1) + 1))) * TimeSpan.TicksPerSecond)
             {
 
                 ob_pl_f.GetNew(0, 0, 0, bmp_robo1, cr1);
-                cr1.seconds_elips = (DateTime.Now).Ticks; 
+                cr1.spawn_time = (DateTime.Now).Ticks; 
             }
 
             //cr2:            
-            if (((DateTime.Now).Ticks - cr2.seconds_elips) > (((9 / (score / 500 + 1) + 1))) * TimeSpan.TicksPerSecond)
+            if (((DateTime.Now).Ticks - cr2.spawn_time) > (((9 / (score / 500 + 1) + 1))) * TimeSpan.TicksPerSecond)
             {
 
                 ob_pl_f.GetNew(0, 0, 0, bmp_robo2, cr2);
-                cr2.seconds_elips = (DateTime.Now).Ticks;
+                cr2.spawn_time = (DateTime.Now).Ticks;
             }
 
             //cr3:            
-            if (((DateTime.Now).Ticks - cr3.seconds_elips) > (((13 / (score / 700 + 1) + 1))) * TimeSpan.TicksPerSecond)
+            if (((DateTime.Now).Ticks - cr3.spawn_time) > (((13 / (score / 700 + 1) + 1))) * TimeSpan.TicksPerSecond)
             {
 
                 ob_pl_f.GetNew(0, 0, 0, bmp_robo3, cr3);
-                cr3.seconds_elips = (DateTime.Now).Ticks;
+                cr3.spawn_time = (DateTime.Now).Ticks;
             }
         }
             

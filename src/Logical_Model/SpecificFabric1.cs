@@ -33,7 +33,7 @@ namespace Logical_Model
             height = 10;
             con = new Using_obs_Con(new Fabr1_str(mySubject));
             // DateTime.Today is midnight, so Second is 0 here.
-            seconds_elips = DateTime.Today.Second;
+            spawn_time = DateTime.Today.Second;
         }
         //
         public static SpecificFabric1 get_instance(News mySubject)

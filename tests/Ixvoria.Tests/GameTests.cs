@@ -98,7 +98,7 @@ namespace Ixvoria.Tests
         {
             TestForm form = new TestForm();
             GameState_Play play = StartPlay(form);
-            for (int i = 0; i < 3; i++) (play.dr[i] as Fabric_Base).seconds_elips = 0; // last spawn long ago
+            for (int i = 0; i < 3; i++) (play.dr[i] as Fabric_Base).spawn_time = 0; // last spawn long ago
             int before = ObjectPool.total_cnt;
 
             form.PaintOnce();
